@@ -26,7 +26,7 @@ namespace wolwalLibrary
             try
             {
                 byte[] resultArray = tdes.Decrypt(decArray);
-                destStream.Write(resultArray, 0, resultArray.Length);
+                destStream.Write(resultArray, 0, resultArray.Length - resultArray[resultArray.Length - 1]);
             }
             catch
             {
@@ -48,7 +48,7 @@ namespace wolwalLibrary
             try
             {
                 byte[] resultArray = tdes.Decrypt(decArray);
-                return UTF8Encoding.UTF8.GetString(resultArray, 0, resultArray.Length);
+                return UTF8Encoding.UTF8.GetString(resultArray, 0, resultArray.Length - resultArray[resultArray.Length - 1]);
             }
             catch
             {
