@@ -8,7 +8,7 @@ public class EncryptionToolTests
 {
     private static MemoryStream Encrypt(byte[] plain)
     {
-        var des = new DESCryptoServiceProvider();
+        DESCryptoServiceProvider des = new DESCryptoServiceProvider();
         byte[] encrypted = des.CreateEncryptor(Encoding.UTF8.GetBytes("YOUR_KEY"), Encoding.UTF8.GetBytes("YOUR__IV")).TransformFinalBlock(plain, 0, plain.Length);
         return new MemoryStream(encrypted);
     }
@@ -23,7 +23,7 @@ public class EncryptionToolTests
     public void DecryptsIntoStream()
     {
         byte[] plain = Encoding.UTF8.GetBytes("sixteen bytes!!!");
-        var dest = new MemoryStream();
+        MemoryStream dest = new MemoryStream();
         EncryptionTool.DecryptFromStream(Encrypt(plain), dest);
         Assert.Equal(plain, dest.ToArray());
     }
