@@ -18,14 +18,14 @@ namespace wolwalLibrary
         {
             byte[] keyArray = UTF8Encoding.UTF8.GetBytes(key);
             byte[] ivByte = UTF8Encoding.UTF8.GetBytes(iv);
-            DesCipher tdes;
-            tdes = new DesCipher(keyArray, new CbcCipherMode(ivByte), new PKCS7Padding());
+            DesCipher des;
+            des = new DesCipher(keyArray, new CbcCipherMode(ivByte), new PKCS7Padding());
             Int32 size = (Int32)sourcStream.Length;
             byte[] decArray = new byte[size];
             sourcStream.Read(decArray, 0, size);
             try
             {
-                byte[] resultArray = tdes.Decrypt(decArray);
+                byte[] resultArray = des.Decrypt(decArray);
                 destStream.Write(resultArray, 0, resultArray.Length - resultArray[resultArray.Length - 1]);
             }
             catch
@@ -40,14 +40,14 @@ namespace wolwalLibrary
         {
             byte[] keyArray = UTF8Encoding.UTF8.GetBytes(key);
             byte[] ivByte = UTF8Encoding.UTF8.GetBytes(iv);
-            DesCipher tdes;
-            tdes = new DesCipher(keyArray, new CbcCipherMode(ivByte), new PKCS7Padding());
+            DesCipher des;
+            des = new DesCipher(keyArray, new CbcCipherMode(ivByte), new PKCS7Padding());
             Int32 size = (Int32)sourcStream.Length;
             byte[] decArray = new byte[size];
             sourcStream.Read(decArray, 0, size);
             try
             {
-                byte[] resultArray = tdes.Decrypt(decArray);
+                byte[] resultArray = des.Decrypt(decArray);
                 return UTF8Encoding.UTF8.GetString(resultArray, 0, resultArray.Length - resultArray[resultArray.Length - 1]);
             }
             catch
